@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Data.OleDb;
 using System.ComponentModel;
 using ZedGraph;
+using Label = System.Windows.Forms.Label;
 
 namespace AL204
 {
@@ -21,6 +22,7 @@ namespace AL204
 		private string _msgOk;
 		private string _msgError;
 		private TextBox txtName;
+		public static bool cerrada = true;			// true: forma cerrada - false: forma abierta
 		/// <summary>
 		/// Variable del diseñador requerida.
 		/// </summary>
@@ -40,7 +42,12 @@ namespace AL204
 		private void Applfrm_Load(object sender, EventArgs e)
 		{
 			LenguajeSet();
+			cerrada = false;
+		}
 
+		private void Applfrm_FormClosed(object sender, FormClosedEventArgs e)
+		{
+			cerrada = true;
 		}
 
 		//*********************************************************
@@ -156,6 +163,7 @@ namespace AL204
 			this.Name = "Applfrm";
 			this.Text = "Formulario de gestión de Aplicaciones";
 			this.Load += new System.EventHandler(this.Applfrm_Load);
+			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Applfrm_FormClosed);
 			this.ResumeLayout(false);
 			this.PerformLayout();
 

@@ -5,6 +5,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.Threading;
 using ZedGraph;
+using Label = System.Windows.Forms.Label;
 using System.Data.OleDb;
 using System.Reflection;
 

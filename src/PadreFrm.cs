@@ -9,14 +9,6 @@ using System.Data.SqlClient;
 
 using ZedGraph;
 using System.Data.OleDb;
-using DevExpress.XtraGauges.Core.Base;
-using DevExpress.XtraGauges.Core.Model;
-using DevExpress.XtraGauges.Core.Drawing;
-using DevExpress.XtraGauges.Core.Layout;
-using DevExpress.XtraGauges.Win.Gauges.Circular;
-using DevExpress.XtraGauges.Win.Base;
-using DevExpress.XtraGauges.Win;
-using DevExpress.XtraGauges.Win.Gauges.State;
 
 namespace AL204
 {

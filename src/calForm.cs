@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Data.OleDb;
 using System.ComponentModel;
 using ZedGraph;
+using Label = System.Windows.Forms.Label;
 using System.Globalization;
 using System.IO;
 

@@ -10,9 +10,9 @@ namespace AL204
         private MainContainer mc;
         private parametrosFrm parametros;
         private manualFrm manual;
-        private Ajustes ajustes;
+        private Applfrm ajustes;
         private linFrm calibra;
-        private dataFrm data;
+        private childDatos data;
         private temperatureFrm temperature;
         private Presion presion;
         private calForm cal;
@@ -56,7 +56,7 @@ namespace AL204
         /// </summary>
         private void btnDatos_Click(object sender, EventArgs e)
         {
-            if (dataFrm.cerrada) data = new dataFrm();
+            if (childDatos.cerrada) data = new childDatos();
             data.Show();
             data.BringToFront();
         }
@@ -100,7 +100,7 @@ namespace AL204
 
         private void btnAjustes_Click(object sender, EventArgs e)
         {
-            if (Ajustes.cerrada) ajustes = new Ajustes();
+            if (Applfrm.cerrada) ajustes = new Applfrm();
             ajustes.Show();
             ajustes.BringToFront();
         }

@@ -238,6 +238,15 @@ namespace AL204
                 zg1.Invalidate();
             }
 
+            /// <summary>
+            /// Tooltip of a point of the graph: its pressure and concentration.
+            /// </summary>
+            private string MyPointValueHandler(ZedGraphControl control, GraphPane pane, CurveItem curve, int iPt)
+            {
+                PointPair pt = curve[iPt];
+                return _presion + ": " + pt.X.ToString("0.00") + "   " + _concentracion + ": " + pt.Y.ToString("0.0000");
+            }
+
             private void Grafico_MouseDoubleClick(object sender, MouseEventArgs e)
             {
                 SetSize();

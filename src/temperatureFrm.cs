@@ -14,7 +14,7 @@ namespace AL204
 	/// </summary>
 	public class temperatureFrm : System.Windows.Forms.Form
 	{
-		childPidfrm pid;
+		PadreFrm pid;
 
 		public PointPairList  valoresCrisol_A;
 		public PointPairList  valoresOven;
@@ -251,7 +251,7 @@ namespace AL204
 		private void zedGraphControl1_DoubleClick(object sender, System.EventArgs e)
 		{
 			// Each double-click opens another window; earlier ones stay open.
-			pid = new childPidfrm();
+			pid = new PadreFrm();
 			pid.Show();
 		}
 

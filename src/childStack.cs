@@ -110,8 +110,10 @@ namespace AL204
             //Asigno número de fila
             int total = dGrid.Rows.Count;
 
+            // Mono raises CellValueChanged even for an equal value, and for the new-row, which keeps
+            // no value there, so only the other rows' changed numbers are set.
             for (int i = 0; i < total; i++)
-                dGrid.Rows[i].Cells[0].Value = i + 1;
+                if (!dGrid.Rows[i].IsNewRow && !Equals(dGrid.Rows[i].Cells[0].Value, i + 1)) dGrid.Rows[i].Cells[0].Value = i + 1;
         }
 
         private void dGrid_UserDeletedRow(object sender, DataGridViewRowEventArgs e)

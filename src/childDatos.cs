@@ -41,7 +41,6 @@ namespace AL204 {
             this.gridResults.Columns[4].Width = 90;
             this.gridResults.Columns[5].Width = 80;
             this.gridResults.Columns[6].Width = 80;
-            this.gridResults.Columns[7].Width = 0;
             this.gridResults.Columns[7].Visible = false;
             // Peso shows four decimals; Pmax, Temperatura and Resultado show two.
             this.gridResults.Columns[2].DefaultCellStyle.Format = "0.0000";

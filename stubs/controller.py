@@ -8,7 +8,8 @@ relative to the program's working directory). Reads the 8-byte command frames, p
 ("cmd CODE B1 B2 B3") and sends a status line every 100 ms. Pistons reach their end a second
 after their command; temperatures move toward their setpoints; the pressure of a crucible that is
 closed (piston down, gas pinch closed) rises, once reagent is dosed into it, toward LEVEL mbar
-(default 400), which stands for the sample, and falls when the crucible is vented. Above 1500
+(default 400, or the last level typed on the standard input), which stands for the sample, and
+falls when the crucible is vented. Above 1500
 mbar it vents the crucible itself and reports the over-pressure.
 """
 import select
@@ -60,16 +61,27 @@ def orden(f):
 
 
 entrada = b""
+entradas = [enlace.master, sys.stdin]
 proximo = time.time()
 while True:
-    if select.select([enlace.master], [], [], max(0.0, proximo - time.time()))[0]:
-        entrada += enlace.leer()
-        while len(entrada) >= 8:
-            orden(entrada[:8])
-            entrada = entrada[8:]
+    for f in select.select(entradas, [], [], max(0.0, proximo - time.time()))[0]:
+        if f is enlace.master:
+            entrada += enlace.leer()
+            continue
+        linea = f.readline()
+        if not linea:
+            entradas.remove(f)     # standard input closed: keep the last level
+        else:
+            try:
+                level = float(linea)
+            except ValueError:
+                print("not a level:", linea.strip(), flush=True)
+    while len(entrada) >= 8:
+        orden(entrada[:8])
+        entrada = entrada[8:]
     if time.time() < proximo:
         continue
-    proximo += 0.1
+    proximo = max(proximo + 0.1, time.time())
 
     for c in range(2):
         if piston_hacia[c] and time.time() - piston_hacia[c][1] >= CARRERA:

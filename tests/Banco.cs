@@ -25,6 +25,7 @@ namespace AL204.Tests
 		static readonly string Raiz = Path.GetFullPath(Path.Combine(Salida, "..", "..", "..", ".."));
 		static readonly BlockingCollection<Action> cola = new BlockingCollection<Action>();
 		static readonly List<string> ordenes = new List<string>();
+		static readonly List<Exception> errores = new List<Exception>();
 		public static Process Controlador, Balanza;
 		public static readonly List<string> Mensajes = new List<string>();
 		/// <summary>What the next message boxes answer.</summary>
@@ -47,6 +48,7 @@ namespace AL204.Tests
 
 			Thread ui = new Thread(() =>
 			{
+				Application.ThreadException += (s, e) => errores.Add(e.Exception);
 				System.Windows.Forms.Timer respondedor = new System.Windows.Forms.Timer { Interval = 100, Enabled = true };
 				respondedor.Tick += (s, e) => Responder();
 				foreach (Action a in cola.GetConsumingEnumerable()) a();
@@ -91,16 +93,21 @@ namespace AL204.Tests
 			}
 		}
 
-		/// <summary>Runs a test's body on the UI thread.</summary>
+		/// <summary>
+		/// Runs a test's body on the UI thread; an exception that the program's event handlers
+		/// raised meanwhile fails it too.
+		/// </summary>
 		public static void Ui(Action a)
 		{
 			Exception error = null;
 			ManualResetEventSlim hecho = new ManualResetEventSlim();
 			cola.Add(() =>
 			{
+				errores.Clear();
 				try { a(); }
 				catch (Exception e) { error = e; }
-				finally { hecho.Set(); }
+				if (error == null && errores.Count > 0) error = errores[0];
+				hecho.Set();
 			});
 			hecho.Wait();
 			if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
@@ -160,6 +167,19 @@ namespace AL204.Tests
 		public static List<Form> Ventanas()
 		{
 			return Application.OpenForms.Cast<Form>().ToList();
+		}
+
+		/// <summary>Runs SQL on the Results database that the program writes.</summary>
+		public static System.Data.DataTable Resultados(string sql, params object[] valores)
+		{
+			using (var conn = new Mono.Data.Sqlite.SqliteConnection("Data Source=" + Path.Combine(Salida, "Resultados", "datos.mdb")))
+			using (var cmd = new Mono.Data.Sqlite.SqliteCommand(sql, conn))
+			{
+				foreach (object v in valores) cmd.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter { Value = v });
+				System.Data.DataTable t = new System.Data.DataTable();
+				new Mono.Data.Sqlite.SqliteDataAdapter(cmd).Fill(t);
+				return t;
+			}
 		}
 
 		/// <summary>The application file as it is on disk now.</summary>

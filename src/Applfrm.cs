@@ -74,6 +74,8 @@ namespace AL204
 			}
 			catch
 			{
+				// Restores the active application, renamed above before the write failed.
+				classAL202.Read_params_from_disk(configPath + "\\Aplicaciones");
 				MessageBox.Show(_msgError);
 			}
 		}

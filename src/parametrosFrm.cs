@@ -490,6 +490,8 @@ namespace AL204
 			ValueStyle.Width = 160;
 			TableStyle.GridColumnStyles.Add(ValueStyle);
 
+			// The style of an earlier call has the same mapping name, so it goes first.
+			dGrid.TableStyles.Clear();
 			dGrid.TableStyles.Add(TableStyle);
 
 			dGrid.Refresh();

@@ -73,8 +73,9 @@ namespace AL204.Tests
 					Assert.Equal(crisol, r["Crisol"]);
 					// The dosed, closed crucible rose toward the stand-in's 400 mbar.
 					Assert.InRange((double)r["Pmax"], 300, 420);
-					double p = (double)r["Pmax"] * (1 - ((double)r["Temperatura"] - 25) / 298.15) - 5;
-					Assert.Equal(p * 0.002 / 0.5, (double)r["Resultado"], 0.02);
+					// The stored result follows from the stored pressure and temperature.
+					double esperado = classAL202.Resultado((double)r["Pmax"], (double)r["Temperatura"], crisol == "A" ? 0 : 1);
+					Assert.Equal(1, (double)r["Resultado"] / esperado, 2);
 				}
 
 				childDatos datos = Banco.Abrir(new childDatos());
@@ -83,6 +84,29 @@ namespace AL204.Tests
 				Assert.Contains("AL-A", ids);
 				Assert.Contains("AL-B", ids);
 				datos.Close();
+			});
+		}
+
+		[Fact]
+		public void Finalizar_tras_5_minutos_guarda_el_resultado_compensado_y_purga()
+		{
+			Banco.Ui(() =>
+			{
+				childAnalisis b = Crisol(1);
+				Tiempos(6);
+				Muestra("FIN", "0.5");
+				Analizar(b);
+				Button fin = Banco.Control<Button>(b, "btnFin");
+				Assert.True(Banco.Esperar(() => fin.Text == "FINALIZAR", 330), Estado(b));
+				fin.PerformClick();
+				Assert.Equal("Purgando a través del Desague", Estado(b));
+
+				DataRow r = Resultados().Single(f => (string)f["Id"] == "FIN");
+				// Read at 5 of 6 minutes: one minute short, so 1 % more.
+				double esperado = classAL202.Resultado((double)r["Pmax"], (double)r["Temperatura"], 1) * 1.01;
+				Assert.Equal(1, (double)r["Resultado"] / esperado, 2);
+				Assert.True(Banco.Esperar(() => Estado(b) == "Análisis finalizado", 30), Estado(b));
+				Assert.False(classAL202.crisolB_busy);
 			});
 		}
 

@@ -48,13 +48,14 @@ namespace AL204
 			Regex numero = new Regex(@"[-+]?\s*\d+([.,]\d+)?");
 			while (puerto.IsOpen)
 			{
-				string linea;
-				try { linea = puerto.ReadLine(); }
-				catch (Exception) { return; }
-				Match m = numero.Match(linea);
-				if (!m.Success) continue;
-				double peso = Convert.ToDouble(m.Value.Replace(" ", "").Replace(',', '.'), CultureInfo.InvariantCulture);
-				invoke.BeginInvoke((MethodInvoker)delegate { Weight = peso; });
+				try
+				{
+					Match m = numero.Match(puerto.ReadLine());
+					if (!m.Success) continue;
+					double peso = Convert.ToDouble(m.Value.Replace(" ", "").Replace(',', '.'), CultureInfo.InvariantCulture);
+					invoke.BeginInvoke((MethodInvoker)delegate { Weight = peso; });
+				}
+				catch (Exception) { return; }		// Puerto o ventana cerrados
 			}
 		}
 	}

@@ -829,12 +829,16 @@ namespace AL204
             tmrBombaOFF.Enabled = false;
             tmrBombaON.Enabled = false;
             tmrNaOH_FirstTime.Enabled = false;
+            tmrPA_dwn.Enabled = false;
+            tmrPB_dwn.Enabled = false;
 
             GraphClear(Graph);
             valores.Clear();
             CreateGraph(Graph);
             pBar.Visible = false;
             lblT.Text = _anacancelado;
+            // A cancelled run no longer blocks raising the piston from the graph.
+            Analizando = false;
             Sec_blanco = false;
             Sec_offset = false;
             if (crisol == 0)

@@ -24,9 +24,12 @@ namespace AL204.Tests
 			return Banco.Control<Label>(f, "lblT").Text;
 		}
 
+		/// <summary>Clicks ANALIZAR once the window's watch has enabled it.</summary>
 		static void Analizar(childAnalisis f)
 		{
-			Banco.Control<Button>(f, "btnStart").PerformClick();
+			Button b = Banco.Control<Button>(f, "btnStart");
+			Assert.True(Banco.Esperar(() => b.Enabled, 10));
+			b.PerformClick();
 		}
 
 		/// <summary>A short run: blank 2 s, dosing 8 s (two pump pulses), analysis of the minutes given.</summary>
@@ -78,12 +81,15 @@ namespace AL204.Tests
 					Assert.Equal(1, (double)r["Resultado"] / esperado, 2);
 				}
 
-				childDatos datos = Banco.Abrir(new childDatos());
-				DataGridView lista = Banco.Control<DataGridView>(datos, "gridResults");
-				string[] ids = lista.Rows.Cast<DataGridViewRow>().Where(f => !f.IsNewRow).Select(f => (string)f.Cells[0].Value).ToArray();
-				Assert.Contains("AL-A", ids);
-				Assert.Contains("AL-B", ids);
-				datos.Close();
+				// The results list (menu "Base de datos") shows both, whether it opens now or was
+				// open and reloads.
+				Banco.Control<Button>(Banco.Programa().MdiChildren.OfType<childMnu>().Single(), "btnDatos").PerformClick();
+				DataGridView lista = Banco.Control<DataGridView>(Banco.Ventanas().OfType<childDatos>().Single(), "gridResults");
+				Assert.True(Banco.Esperar(() =>
+				{
+					string[] ids = lista.Rows.Cast<DataGridViewRow>().Where(f => !f.IsNewRow).Select(f => (string)f.Cells[0].Value).ToArray();
+					return ids.Contains("AL-A") && ids.Contains("AL-B");
+				}, 5));
 			});
 		}
 

@@ -41,7 +41,9 @@ namespace AL204.Tests
 				Directory.CreateDirectory(Path.GetDirectoryName(destino));
 				File.Copy(f, destino);
 			}
+			// A new database, made as the program makes it (the OLE DB stand-in).
 			File.Delete(Path.Combine(Salida, "Resultados", "datos.mdb"));
+			Activator.CreateInstance(typeof(classAL202).Assembly.GetType("System.Data.OleDb.OleDbConnection"), "Data Source=Resultados\\datos.mdb");
 			Controlador = Iniciar("controller.py", "COM1 400");
 			Balanza = Iniciar("balance.py", "COM2 0.5123");
 			AppDomain.CurrentDomain.ProcessExit += (s, e) => { Controlador.Kill(); Balanza.Kill(); };
@@ -141,7 +143,9 @@ namespace AL204.Tests
 		/// <summary>Starts the main window again, as the next start of the program would.</summary>
 		public static MainContainer Reiniciar()
 		{
-			mc?.Close();
+			foreach (Form f in Ventanas()) f.Close();
+			// A new process starts with it; the results list has no close box to reset it.
+			childDatos.cerrada = true;
 			mc = null;
 			return Programa();
 		}

@@ -30,7 +30,8 @@ namespace AL204.Tests
 					Assert.Same(abierta, Banco.Ventanas().Single(f => f.GetType() == tipo));
 					if (tipo == typeof(Presion))
 						Assert.True(Banco.Esperar(() => Math.Abs(((Presion)abierta).valoresA.Last().Y - classAL202.Presiones[0]) < 0.5, 5));
-					abierta.Close();
+					// The results list has no close box: it stays open, as in the program.
+					if (tipo != typeof(childDatos)) abierta.Close();
 				}
 			});
 		}

@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.IO;
 using System.IO.Ports;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -31,9 +32,9 @@ namespace AL204
 			if (puerto != null) puerto.Close();
 			try
 			{
-				puerto = new SerialPort(port, 9600);
-				puerto.Open();
-				Thread lector = new Thread(Leer);
+				SerialPort p = puerto = new SerialPort(port, 9600);
+				p.Open();
+				Thread lector = new Thread(() => Leer(p));
 				lector.IsBackground = true;
 				lector.Start();
 			}
@@ -41,20 +42,22 @@ namespace AL204
 		}
 
 		/// <summary>
-		/// Cada línea lleva el peso con su signo y unidad, p. ej. "+  0.5123 g".
+		/// Cada línea lleva el peso con su signo y unidad, p. ej. "+  0.5123 g". Lee su propio
+		/// puerto: uno reabierto deja de leerlo.
 		/// </summary>
-		static void Leer()
+		static void Leer(SerialPort p)
 		{
 			Regex numero = new Regex(@"[-+]?\s*\d+([.,]\d+)?");
-			while (puerto.IsOpen)
+			while (p.IsOpen)
 			{
 				try
 				{
-					Match m = numero.Match(puerto.ReadLine());
+					Match m = numero.Match(p.ReadLine());
 					if (!m.Success) continue;
 					double peso = Convert.ToDouble(m.Value.Replace(" ", "").Replace(',', '.'), CultureInfo.InvariantCulture);
 					invoke.BeginInvoke((MethodInvoker)delegate { Weight = peso; });
 				}
+				catch (IOException) when (p.IsOpen) { }	// Lectura interrumpida
 				catch (Exception) { return; }		// Puerto o ventana cerrados
 			}
 		}

@@ -201,26 +201,27 @@ namespace AL204
 			if (puerto != null) puerto.Close();
 			try
 			{
-				puerto = new SerialPort(nombre, 9600);
-				puerto.NewLine = "\n";
-				puerto.Open();
-				Thread lector = new Thread(Leer_estado);
+				SerialPort p = puerto = new SerialPort(nombre, 9600);
+				p.NewLine = "\n";
+				p.Open();
+				Thread lector = new Thread(() => Leer_estado(p));
 				lector.IsBackground = true;
 				lector.Start();
 			}
 			catch (Exception) { }
 		}
 
-		static void Leer_estado()
+		/// <summary>Lee su propio puerto: uno reabierto deja de leerlo.</summary>
+		static void Leer_estado(SerialPort p)
 		{
 			CultureInfo c = CultureInfo.InvariantCulture;
-			while (puerto.IsOpen)
+			while (p.IsOpen)
 			{
 				string[] campos;
 				int estado;
 				try
 				{
-					campos = puerto.ReadLine().Split(';');
+					campos = p.ReadLine().Split(';');
 					estado = Convert.ToInt32(campos[8]);
 					for (int i = 0; i < 2; i++) Vin_media[i] = Convert.ToDouble(campos[i], c);
 					for (int i = 0; i < 3; i++)
@@ -231,6 +232,7 @@ namespace AL204
 				}
 				catch (FormatException) { continue; }		// Línea incompleta
 				catch (IndexOutOfRangeException) { continue; }
+				catch (IOException) when (p.IsOpen) { continue; }	// Lectura interrumpida
 				catch (Exception) { return; }				// Puerto cerrado
 
 				for (int i = 0; i < 2; i++) Presiones[i] = (Vin_media[i] - parametros.Offset[i]) * ESCALA_PRESION;

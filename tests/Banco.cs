@@ -97,7 +97,8 @@ namespace AL204.Tests
 
 		/// <summary>
 		/// Runs a test's body on the UI thread; an exception that the program's event handlers
-		/// raised meanwhile fails it too.
+		/// raised meanwhile fails it too. The windows it opened are closed after it, all but the
+		/// results list, which has no close box.
 		/// </summary>
 		public static void Ui(Action a)
 		{
@@ -106,9 +107,12 @@ namespace AL204.Tests
 			cola.Add(() =>
 			{
 				errores.Clear();
+				List<Form> antes = Ventanas();
 				try { a(); }
 				catch (Exception e) { error = e; }
 				if (error == null && errores.Count > 0) error = errores[0];
+				foreach (Form f in Ventanas().Except(antes))
+					if (!(f is childDatos) && !(f is MainContainer) && f.MdiParent == null) f.Close();
 				hecho.Set();
 			});
 			hecho.Wait();

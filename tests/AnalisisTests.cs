@@ -171,7 +171,9 @@ namespace AL204.Tests
 				Tiempos(1);
 				classAL202.BajarPiston(0);
 				Assert.True(Banco.Esperar(() => classAL202.InstrumentStatus.PistonA_close, 5));
-				// A double-click on the graph raises the piston while no analysis runs.
+				// A double-click on the graph raises the piston while no analysis runs and the crucible
+				// is not under pressure.
+				Assert.True(Banco.Esperar(() => classAL202.Presiones[0] < 20, 10));
 				typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
 					.Invoke(Banco.Control<Control>(a, "Graph"), new object[] { EventArgs.Empty });
 				Assert.True(Banco.Esperar(() => !classAL202.InstrumentStatus.PistonA_close && !classAL202.Subiendo_A, 5));

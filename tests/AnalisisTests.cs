@@ -151,9 +151,12 @@ namespace AL204.Tests
 				childAnalisis b = Crisol(1);
 				Tiempos(1);
 				Muestra("C1", "0.5");
+				int desde = Banco.Ordenes().Count;
 				Analizar(b);
 				Assert.True(classAL202.crisolB_busy);
-				int desde = Banco.Ordenes().Count;
+				// The start's orders (lower piston B, nitrogen) have reached the controller before the cancel.
+				Assert.True(Banco.Esperar(() => Banco.Ordenes(desde).Count >= 2, 5));
+				desde = Banco.Ordenes().Count;
 				Banco.Control<Button>(b, "btnFin").PerformClick();
 				Assert.Equal("Analisis cancelado", Estado(b));
 				Assert.False(classAL202.crisolB_busy);

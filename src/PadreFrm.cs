@@ -39,10 +39,11 @@ namespace AL204
             opresion.Show();
         }
         /// <summary>
-        /// Relies on opresion having been created in Load.
+        /// Relies on opresion having been created in Load; once the user has closed it, it stays closed.
         /// </summary>
         private void FrmResize()
         {
+            if (opresion.IsDisposed) return;
             opresion.StartPosition = FormStartPosition.Manual;
             opresion.Location = new Point(0, 0);
             opresion.Size = new Size(this.Width - 10, this.Height - 10);

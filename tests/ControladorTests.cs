@@ -95,6 +95,12 @@ namespace AL204.Tests
 				Presion presion = monitor.MdiChildren.OfType<Presion>().Single();
 				Assert.True(Banco.Esperar(() => Math.Abs(presion.valoresA.Last().Y - classAL202.Presiones[0]) < 0.5
 					&& Math.Abs(presion.valoresB.Last().Y - classAL202.Presiones[1]) < 0.5, 5));
+				// With its pressure window closed, the monitor takes the mouse and shows it no more.
+				presion.Close();
+				foreach (string evento in new[] { "OnMouseMove", "OnMouseDoubleClick" })
+					typeof(Control).GetMethod(evento, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+						.Invoke(monitor, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 10, 10, 0) });
+				Assert.False(presion.Visible);
 				monitor.Close();
 				t.Close();
 			});

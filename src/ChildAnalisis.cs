@@ -326,11 +326,9 @@ namespace AL204
             tmrAnalisis.Enabled = false;
             tmrMuestreo.Enabled = false;
 
-            // P_media is called here and again just below, so P_actual enters the window twice
-            // before the stored result is computed.
             classAL202.Analisis.P[Crisol] = P_media(P_actual);
             classAL202.Analisis.Temperatura[Crisol] = classAL202.Temperaturas[Crisol];
-            classAL202.Analisis.Resultado[Crisol] = classAL202.Resultado(P_media(P_actual),
+            classAL202.Analisis.Resultado[Crisol] = classAL202.Resultado(classAL202.Analisis.P[Crisol],
                                                                     classAL202.Analisis.Temperatura[Crisol],
                                                                     Crisol);
 

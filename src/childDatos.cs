@@ -94,6 +94,21 @@ namespace AL204 {
                 hasta = DateTime.Today + dt1;
                 LeerTableResults();
 
+                // The new DataSource brings new columns, so Load's widths, hidden column, formats
+                // and headers are applied again.
+                this.gridResults.Columns[0].Width = 130;
+                this.gridResults.Columns[1].Width = 140;
+                this.gridResults.Columns[2].Width = 80;
+                this.gridResults.Columns[3].Width = 80;
+                this.gridResults.Columns[4].Width = 90;
+                this.gridResults.Columns[5].Width = 80;
+                this.gridResults.Columns[6].Width = 80;
+                this.gridResults.Columns[7].Visible = false;
+                this.gridResults.Columns[2].DefaultCellStyle.Format = "0.0000";
+                this.gridResults.Columns[3].DefaultCellStyle.Format = "0.00";
+                this.gridResults.Columns[4].DefaultCellStyle.Format = "0.00";
+                this.gridResults.Columns[5].DefaultCellStyle.Format = "0.00";
+                LenguajeSet();
                 // Sorting is applied again after the reload so the newest row stays first.
                 this.gridResults.Columns[0].SortMode = DataGridViewColumnSortMode.Automatic;
                 this.gridResults.Columns[1].SortMode = DataGridViewColumnSortMode.Automatic;

@@ -60,36 +60,55 @@ namespace AL204.Tests
 				Analizar(a);
 				Analizar(b);
 				Assert.Equal(1, childStack.dGrid.Rows.Count);	// only the new-row is left
+				// The results list (menu "Base de datos") is open while the results come in.
+				Banco.Control<Button>(Banco.Programa().MdiChildren.OfType<childMnu>().Single(), "btnDatos").PerformClick();
 
-				bool esperoBomba = false;
-				Assert.True(Banco.Esperar(() =>
+				bool esperoBomba = false, cambiado = false;
+				System.Diagnostics.Stopwatch analisisA = new System.Diagnostics.Stopwatch();
+				try
 				{
-					esperoBomba |= Estado(a) == "Esperando por Bomba" || Estado(b) == "Esperando por Bomba";
-					return Estado(a) == "Análisis finalizado" && Estado(b) == "Análisis finalizado";
-				}, 180), Estado(a) + " / " + Estado(b));
-				Assert.True(esperoBomba);
+					Assert.True(Banco.Esperar(() =>
+					{
+						esperoBomba |= Estado(a) == "Esperando por Bomba" || Estado(b) == "Esperando por Bomba";
+						// A's minute runs from its dosing; the level drops in its last seconds, so the
+						// last readings differ.
+						if (Estado(a) == "Dosificando Reactivo") analisisA.Start();
+						if (!cambiado && analisisA.Elapsed.TotalSeconds > 57)
+						{
+							Banco.Controlador.StandardInput.WriteLine("350");
+							cambiado = true;
+						}
+						return Estado(a) == "Análisis finalizado" && Estado(b) == "Análisis finalizado";
+					}, 180), Estado(a) + " / " + Estado(b));
+				}
+				finally
+				{
+					Banco.Controlador.StandardInput.WriteLine("400");
+				}
+				Assert.True(esperoBomba && cambiado);
 				Assert.False(classAL202.crisolA_busy || classAL202.crisolB_busy || classAL202.Bomba_busy);
 
 				foreach (string crisol in new[] { "A", "B" })
 				{
 					DataRow r = Resultados().Single(f => (string)f["Id"] == "AL-" + crisol);
 					Assert.Equal(crisol, r["Crisol"]);
-					// The dosed, closed crucible rose toward the stand-in's 400 mbar.
+					// The dosed, closed crucible rose toward the stand-in's level.
 					Assert.InRange((double)r["Pmax"], 300, 420);
 					// The stored result follows from the stored pressure and temperature.
 					double esperado = classAL202.Resultado((double)r["Pmax"], (double)r["Temperatura"], crisol == "A" ? 0 : 1);
-					Assert.Equal(1, (double)r["Resultado"] / esperado, 2);
+					Assert.Equal(esperado, (double)r["Resultado"], 9);
 				}
 
-				// The results list (menu "Base de datos") shows both, whether it opens now or was
-				// open and reloads.
-				Banco.Control<Button>(Banco.Programa().MdiChildren.OfType<childMnu>().Single(), "btnDatos").PerformClick();
+				// The open list reloads with both, and keeps its columns as it showed them.
 				DataGridView lista = Banco.Control<DataGridView>(Banco.Ventanas().OfType<childDatos>().Single(), "gridResults");
 				Assert.True(Banco.Esperar(() =>
 				{
 					string[] ids = lista.Rows.Cast<DataGridViewRow>().Where(f => !f.IsNewRow).Select(f => (string)f.Cells[0].Value).ToArray();
 					return ids.Contains("AL-A") && ids.Contains("AL-B");
 				}, 5));
+				Assert.False(lista.Columns[7].Visible);
+				Assert.Equal("Peso", lista.Columns[2].HeaderText);
+				Assert.Equal("0.0000", lista.Columns[2].DefaultCellStyle.Format);
 			});
 		}
 

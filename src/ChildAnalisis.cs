@@ -536,9 +536,15 @@ namespace AL204
             cmd.Parameters.AddWithValue("Crisol", crisol);
             cmd.Parameters.AddWithValue("Presiones", histogram);
 
-            conn.Open();
-            cmd.ExecuteNonQuery();
-            conn.Close();
+            try
+            {
+                conn.Open();
+                cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                conn.Close();
+            }
 
         }
 

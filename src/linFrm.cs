@@ -165,8 +165,8 @@ namespace AL204
             OldParameters.Coeff_calibracion_A = classAL202.parametros.Coeff_calibracion_A;
             OldParameters.Coeff_calibracion_B = classAL202.parametros.Coeff_calibracion_B;
             OldParameters.Coeficientes = classAL202.parametros.Coeficientes;            
-            OldParameters.LinPoints.concs = classAL202.parametros.LinPoints.concs;
-            OldParameters.LinPoints.presiones = classAL202.parametros.LinPoints.presiones;
+            OldParameters.LinPoints.concs = (double[])classAL202.parametros.LinPoints.concs.Clone();
+            OldParameters.LinPoints.presiones = (double[])classAL202.parametros.LinPoints.presiones.Clone();
             OldParameters.LinPoints.n = classAL202.parametros.LinPoints.n;          
             
              LenguajeSet();
@@ -461,6 +461,15 @@ FROM       Results WHERE Fecha > ? ";
                         return;
                     }
 
+                    // The blank adds one point, so the limit of 16 allows at most 15 selected
+                    // standards, as msg3 states. It is checked before the points are read into
+                    // their 40-slot arrays.
+                    if (dataGridViewPatrones.SelectedRows.Count + 1 > 16)
+                    {
+                        MessageBox.Show(msg3);
+                        return;
+                    }
+
                     ReadPatronesFromTable();
 
                     classAL202.parametros.Coeff_calibracion_A = 1;
@@ -472,14 +481,6 @@ FROM       Results WHERE Fecha > ? ";
                     OrdenarPares(Puntos);
                     for (int i = 0; i < Puntos; i++)
                         pares.presiones[i] = pares.presiones[i] - classAL202.parametros.Blanco_A;
-
-                    // Puntos includes the blank, so the limit of 16 allows at most 15 selected
-                    // standards, as msg3 states.
-                    if (Puntos > 16)
-                    {
-                        MessageBox.Show(msg3);
-                        return;
-                    }
 
                     alglib.polynomialfitreport cubic;
                     alglib.barycentricinterpolant bary;
@@ -577,8 +578,8 @@ FROM       Results WHERE Fecha > ? ";
             btnLin.Text = _linealizar;
             classAL202.parametros.Coeff_calibracion_A = OldParameters.Coeff_calibracion_A;
             classAL202.parametros.Coeficientes= OldParameters.Coeficientes;            
-            classAL202.parametros.LinPoints.concs = OldParameters.LinPoints.concs;
-            classAL202.parametros.LinPoints.presiones = OldParameters.LinPoints.presiones;
+            classAL202.parametros.LinPoints.concs = (double[])OldParameters.LinPoints.concs.Clone();
+            classAL202.parametros.LinPoints.presiones = (double[])OldParameters.LinPoints.presiones.Clone();
             classAL202.parametros.LinPoints.n = OldParameters.LinPoints.n;
         }
 

@@ -15,12 +15,12 @@ namespace AL204.Tests
 					prefijo + i, DateTime.Now, filas[i].peso, filas[i].pmax, filas[i].resultado, filas[i].crisol);
 		}
 
-		static void Seleccionar(Form f, string prefijo)
+		static void Seleccionar(Form f, params string[] prefijos)
 		{
 			DataGridView g = Banco.Control<DataGridView>(f, "dataGridViewPatrones");
 			g.ClearSelection();
 			foreach (DataGridViewRow r in g.Rows)
-				if (!r.IsNewRow && ((string)r.Cells[0].Value).StartsWith(prefijo)) r.Selected = true;
+				if (!r.IsNewRow && prefijos.Any(((string)r.Cells[0].Value).StartsWith)) r.Selected = true;
 			Banco.Pausa(0.5);	// the form's timer enables its button
 		}
 
@@ -71,6 +71,7 @@ namespace AL204.Tests
 				Banco.Programa();
 				classAL202.Read_params_from_disk(Banco.Salida + "\\Config\\Aplicaciones");
 				Resultados("MUCHOS", Enumerable.Range(1, 16).Select(i => (0.5, 20.0 * i, 0.0, "A")).ToArray());
+				Resultados("MAS", Enumerable.Range(1, 24).Select(i => (0.5, 20.0 * i, 0.0, "A")).ToArray());
 				linFrm f = Banco.Abrir(new linFrm());
 				TextBox patron = Banco.Control<TextBox>(f, "txtPatron");
 				Seleccionar(f, "MUCHOS1");	// MUCHOS1 and MUCHOS10 to MUCHOS15
@@ -81,21 +82,33 @@ namespace AL204.Tests
 					Pulsar(f, "btnLin");
 					Assert.Equal(new[] { mensaje }, Banco.Mensajes);
 				}
-				Seleccionar(f, "MUCHOS");
 				patron.Text = "2";
-				Banco.Mensajes.Clear();
-				Pulsar(f, "btnLin");
-				Assert.Equal(new[] { "No se puede linearizar con más de 15 patrones " }, Banco.Mensajes);
-
 				double calibracion = classAL202.parametros.Coeff_calibracion_A;
+				foreach (string[] seleccion in new[] { new[] { "MUCHOS" }, new[] { "MUCHOS", "MAS" } })	// 16 and 40
+				{
+					Seleccionar(f, seleccion);
+					Banco.Mensajes.Clear();
+					Pulsar(f, "btnLin");
+					Assert.Equal(new[] { "No se puede linearizar con más de 15 patrones " }, Banco.Mensajes);
+				}
+
 				double[] coeficientes = classAL202.parametros.Coeficientes.ToArray();
-				Seleccionar(f, "MUCHOS1");
-				Pulsar(f, "btnLin");
-				Assert.Equal("Aplicar", Banco.Control<Button>(f, "btnLin").Text);
-				Pulsar(f, "btnCancel");
-				Assert.Equal("Linealizar", Banco.Control<Button>(f, "btnLin").Text);
-				Assert.Equal(calibracion, classAL202.parametros.Coeff_calibracion_A);
-				Assert.Equal(coeficientes, classAL202.parametros.Coeficientes);
+				double[] concs = classAL202.parametros.LinPoints.concs.ToArray(), presiones = classAL202.parametros.LinPoints.presiones.ToArray();
+				int n = classAL202.parametros.LinPoints.n;
+				for (int vez = 0; vez < 2; vez++)
+				{
+					Seleccionar(f, "MUCHOS1");
+					Pulsar(f, "btnLin");
+					Assert.Equal("Aplicar", Banco.Control<Button>(f, "btnLin").Text);
+					Assert.NotEqual(concs, classAL202.parametros.LinPoints.concs);
+					Pulsar(f, "btnCancel");
+					Assert.Equal("Linealizar", Banco.Control<Button>(f, "btnLin").Text);
+					Assert.Equal(calibracion, classAL202.parametros.Coeff_calibracion_A);
+					Assert.Equal(coeficientes, classAL202.parametros.Coeficientes);
+					Assert.Equal(concs, classAL202.parametros.LinPoints.concs);
+					Assert.Equal(presiones, classAL202.parametros.LinPoints.presiones);
+					Assert.Equal(n, classAL202.parametros.LinPoints.n);
+				}
 				f.Close();
 			});
 		}

@@ -408,11 +408,11 @@ FROM       Results WHERE Fecha > ? ";
         private void Graficar()
         {
             double ProbOut = 0;
-            double P = classAL202.parametros.Blanco_A;
+            double P = 0;
             double increm  = 1;
 
             // The polynomial takes pressure relative to the blank, so each value is plotted at P +
-            // Blanco_A. 1300 steps of 1 set the curve's extent.
+            // Blanco_A, from the blank on. 1300 steps of 1 set the curve's extent.
             for (int i = 0; i < 1300; i++)
             {
                 ProbOut = P1 * Math.Pow(P, 3) + P2 * Math.Pow(P, 2) + P3 * P + P4;

@@ -56,6 +56,12 @@ namespace AL204
 		private void btnNew_Click(object sender, EventArgs e)
 		{
 			string name = txtName.Text;
+			// An empty name would write a nameless application file.
+			if (name == "")
+			{
+				MessageBox.Show(_msgError);
+				return;
+			}
 			try
 			{
 				classAL202.XML_params.Tables[0].Rows[0][32] = "false";		// Indica que la aplicación no está bloqueada

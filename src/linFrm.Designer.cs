@@ -166,9 +166,9 @@ namespace AL204
             this.MaximizeBox = false;
             this.Name = "linFrm";
             this.Text = "Formulario de calibración y linearización del equipo";
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.InterpolaFrm_FormClosed);
-            this.Load += new System.EventHandler(this.InterpolaFrm_Load);
-            this.DoubleClick += new System.EventHandler(this.CalibraFrm_DoubleClick);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.linFrm_FormClosed);
+            this.Load += new System.EventHandler(this.linFrm_Load);
+            this.DoubleClick += new System.EventHandler(this.linFrm_DoubleClick);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewPatrones)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dGridCoefs)).EndInit();
             this.ResumeLayout(false);

@@ -84,7 +84,7 @@ namespace AL204
             OldParameters.LinPoints.presiones = new double[40];
         }
 
-        private void InterpolaFrm_Load(object sender, EventArgs e)
+        private void linFrm_Load(object sender, EventArgs e)
         {
             configPath = Application.StartupPath + "\\Config";
           
@@ -252,12 +252,12 @@ namespace AL204
                 SetSize();
             }
 
-            private void InterpolaFrm_FormClosed(object sender, FormClosedEventArgs e)
+            private void linFrm_FormClosed(object sender, FormClosedEventArgs e)
             {
                 cerrada = true;
             }
 
-            private void CalibraFrm_DoubleClick(object sender, EventArgs e)
+            private void linFrm_DoubleClick(object sender, EventArgs e)
             {
                 // Double-clicking the form background closes it.
                 this.Close();

@@ -432,7 +432,7 @@ namespace AL204
             this.btnBombaB_RW.TabIndex = 11;
             this.btnBombaB_RW.Text = "RW";
             this.btnBombaB_RW.UseVisualStyleBackColor = true;
-            this.btnBombaB_RW.Click += new System.EventHandler(this.button1_Click);
+            this.btnBombaB_RW.Click += new System.EventHandler(this.btnBombaB_RW_Click);
             // 
             // btnBombaB_OFF
             // 
@@ -443,7 +443,7 @@ namespace AL204
             this.btnBombaB_OFF.TabIndex = 10;
             this.btnBombaB_OFF.Text = "OFF";
             this.btnBombaB_OFF.UseVisualStyleBackColor = true;
-            this.btnBombaB_OFF.Click += new System.EventHandler(this.button2_Click);
+            this.btnBombaB_OFF.Click += new System.EventHandler(this.btnBombaB_OFF_Click);
             // 
             // btnBombaB_FF
             // 
@@ -454,7 +454,7 @@ namespace AL204
             this.btnBombaB_FF.TabIndex = 10;
             this.btnBombaB_FF.Text = "FF";
             this.btnBombaB_FF.UseVisualStyleBackColor = true;
-            this.btnBombaB_FF.Click += new System.EventHandler(this.button3_Click);
+            this.btnBombaB_FF.Click += new System.EventHandler(this.btnBombaB_FF_Click);
             // 
             // label2
             // 

@@ -223,13 +223,13 @@ namespace AL204
             cerrada = true;
         }
 
-        private void button3_Click(object sender, EventArgs e)
+        private void btnBombaB_FF_Click(object sender, EventArgs e)
         {
             classAL202.Cmd_buffer[1] = 1;
             classAL202.Send_Cmd(4);
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnBombaB_RW_Click(object sender, EventArgs e)
         {
             classAL202.Cmd_buffer[1] = 1;
             classAL202.Send_Cmd(5);
@@ -239,7 +239,7 @@ namespace AL204
         /// Sends the same command as btnBomba_off_Click and writes no Cmd_buffer byte, so
         /// Cmd_buffer[1] keeps whatever the last pump or speed button left there.
         /// </summary>
-        private void button2_Click(object sender, EventArgs e)
+        private void btnBombaB_OFF_Click(object sender, EventArgs e)
         {
             classAL202.Send_Cmd(6);
         }

@@ -109,7 +109,7 @@ namespace AL204
 			this.btnSave.TabIndex = 3;
 			this.btnSave.Text = "Activar y guardar cambios";
 			this.btnSave.UseVisualStyleBackColor = true;
-			this.btnSave.Click += new System.EventHandler(this.btnSave_Click_1);
+			this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
 			// 
 			// comboApp
 			// 
@@ -188,7 +188,7 @@ namespace AL204
 			this.Close();
 		}
 
-		private void btnSave_Click_1(object sender, System.EventArgs e)
+		private void btnSave_Click(object sender, System.EventArgs e)
 		{
 			SalvarCambios();
 		}

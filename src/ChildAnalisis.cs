@@ -750,8 +750,8 @@ namespace AL204
             // The cast binds before the multiply, so fractional seconds are dropped: 2.7 gives
             // 2000 ms.
             tmrSosaFF.Interval = (int)classAL202.parametros.Tiempo_dosif_NaOH * 1000;
-            tmrMuestreo.Interval = (int)classAL202.Periodo;
-            tmrMuestreoB.Interval = (int)classAL202.Periodo;
+            tmrMuestreo.Interval = classAL202.Periodo;
+            tmrMuestreoB.Interval = classAL202.Periodo;
             tmrBlanco.Interval = classAL202.parametros.Tiempo_blanco * 1000;
             tmrBombaOFF.Interval = 2000;
             tmrBombaON.Interval = 1500;

@@ -427,7 +427,6 @@ FROM       Results WHERE Fecha > ? ";
             for (int i = 1; i < Puntos; i++)
             {
                 ProbOut = pares.ConcReal[i];
-                double C = pares.presiones[i];
                 P = pares.presiones[i] +classAL202.parametros.Blanco_A;
                 valores_1.Add(P, ProbOut);
             }

@@ -83,7 +83,7 @@ namespace AL204
 		public static class Termicos
 		{
 			public static double T0 = 25;					// ºC de referencia
-			public static double kT = 1 / (273.15 + 25);	// Variación relativa de la presión por ºC
+			public static double kT = 1 / (273.15 + T0);	// Variación relativa de la presión por ºC
 		}
 
 		public struct Muestreo

@@ -12,8 +12,8 @@ namespace AL204 {
         private System.ComponentModel.IContainer components = null;
         DataSet ds;
         private System.Windows.Forms.Timer tmrUpdate;
-        private TimeSpan dt;
-        private TimeSpan dt1;
+        private TimeSpan dias_antes;
+        private TimeSpan dias_despues;
         private DateTime desde;
         private DateTime hasta;
 
@@ -24,12 +24,12 @@ namespace AL204 {
         private void childDatos_Load(object sender, EventArgs e) {
             
             cerrada = false;
-            dt = new System.TimeSpan(2,0,0,0);
-            dt1 = new System.TimeSpan(1,0,0,0);
+            dias_antes = new System.TimeSpan(2,0,0,0);
+            dias_despues = new System.TimeSpan(1,0,0,0);
             // Window runs from midnight two days ago to midnight tomorrow, so all of today is
             // included. Opened on a Wednesday, it covers Monday 00:00 through Thursday 00:00.
-            desde = DateTime.Today-dt;
-            hasta = DateTime.Today+dt1;
+            desde = DateTime.Today-dias_antes;
+            hasta = DateTime.Today+dias_despues;
             gridResults.Rows.Clear();
             this.LeerTableResults();
             // Column indices follow the SELECT field order (0 Id, 1 Fecha … 7 Presiones);
@@ -90,8 +90,8 @@ namespace AL204 {
                 Actualizar = false;
                 // The window is recomputed on each reload so it follows the date if the form stays
                 // open past midnight.
-                desde = DateTime.Today - dt;
-                hasta = DateTime.Today + dt1;
+                desde = DateTime.Today - dias_antes;
+                hasta = DateTime.Today + dias_despues;
                 LeerTableResults();
 
                 // The new DataSource brings new columns, so Load's widths, hidden column, formats

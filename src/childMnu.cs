@@ -11,7 +11,7 @@ namespace AL204
         private parametrosFrm parametros;
         private manualFrm manual;
         private Applfrm ajustes;
-        private linFrm calibra;
+        private linFrm linealizacion;
         private childDatos data;
         private temperatureFrm temperature;
         private Presion presion;
@@ -93,9 +93,9 @@ namespace AL204
 
         private void btnLin_Click(object sender, EventArgs e)
         {
-            if (linFrm.cerrada) calibra = new linFrm();
-            calibra.Show();
-            calibra.BringToFront();
+            if (linFrm.cerrada) linealizacion = new linFrm();
+            linealizacion.Show();
+            linealizacion.BringToFront();
         }
 
         private void btnAjustes_Click(object sender, EventArgs e)

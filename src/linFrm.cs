@@ -355,18 +355,18 @@ FROM       Results WHERE Fecha > ? ";
         /// </summary>
         private void OrdenarPares(int puntos)
         {
-            double P, ProbOut;
+            double P, Conc;
             for (int i = 0; i < puntos-1; i++)
             {
                 for (int n = i + 1; n < puntos; n++)
                 {
                     if (pares.presiones[n] < pares.presiones[i])
                     {
-                        ProbOut = pares.ConcReal[n];
+                        Conc = pares.ConcReal[n];
                         P = pares.presiones[n];
                         pares.ConcReal[n] = pares.ConcReal[i];
                         pares.presiones[n] = pares.presiones[i];
-                        pares.ConcReal[i] = ProbOut;
+                        pares.ConcReal[i] = Conc;
                         pares.presiones[i] = P;
                     }
                 }
@@ -407,7 +407,7 @@ FROM       Results WHERE Fecha > ? ";
         }
         private void Graficar()
         {
-            double ProbOut = 0;
+            double Conc = 0;
             double P = 0;
             double increm  = 1;
 
@@ -415,8 +415,8 @@ FROM       Results WHERE Fecha > ? ";
             // Blanco_A, from the blank on. 1300 steps of 1 set the curve's extent.
             for (int i = 0; i < 1300; i++)
             {
-                ProbOut = P1 * Math.Pow(P, 3) + P2 * Math.Pow(P, 2) + P3 * P + P4;
-                valores_2.Add(P + classAL202.parametros.Blanco_A, ProbOut);
+                Conc = P1 * Math.Pow(P, 3) + P2 * Math.Pow(P, 2) + P3 * P + P4;
+                valores_2.Add(P + classAL202.parametros.Blanco_A, Conc);
                 P += increm;
             }
 
@@ -426,9 +426,9 @@ FROM       Results WHERE Fecha > ? ";
             valores_1.Add(classAL202.parametros.Blanco_A, 0);
             for (int i = 1; i < Puntos; i++)
             {
-                ProbOut = pares.ConcReal[i];
+                Conc = pares.ConcReal[i];
                 P = pares.presiones[i] +classAL202.parametros.Blanco_A;
-                valores_1.Add(P, ProbOut);
+                valores_1.Add(P, Conc);
             }
 
             CreateGraph(Grafico);

@@ -196,8 +196,7 @@ namespace AL204.Tests
 				// A double-click on the graph raises the piston while no analysis runs and the crucible
 				// is not under pressure.
 				Assert.True(Banco.Esperar(() => classAL202.Presiones[0] < 20, 10));
-				typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-					.Invoke(Banco.Control<Control>(a, "Graph"), new object[] { EventArgs.Empty });
+				Banco.Invocar(Banco.Control<Control>(a, "Graph"), "OnDoubleClick", EventArgs.Empty);
 				Assert.True(Banco.Esperar(() => !classAL202.InstrumentStatus.PistonA_close && !classAL202.Subiendo_A, 5));
 
 				// The controller stops answering, so the lowered piston never reports the crucible.

@@ -83,6 +83,12 @@ namespace AL204.Tests
 			return p;
 		}
 
+		/// <summary>Calls a window's non-public method, as a mouse event or the designer would.</summary>
+		public static void Invocar(object objeto, string metodo, params object[] args)
+		{
+			objeto.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(objeto, args);
+		}
+
 		/// <summary>Answers every open message box with Respuesta and records its text.</summary>
 		static void Responder()
 		{

@@ -88,8 +88,7 @@ namespace AL204.Tests
 			{
 				Banco.Programa();
 				temperatureFrm t = Banco.Abrir(new temperatureFrm());
-				typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-					.Invoke(Banco.Control<Control>(t, "zedGraphControl1"), new object[] { EventArgs.Empty });
+				Banco.Invocar(Banco.Control<Control>(t, "zedGraphControl1"), "OnDoubleClick", EventArgs.Empty);
 				Banco.Pausa(1);
 				PadreFrm monitor = Banco.Ventanas().OfType<PadreFrm>().Single();
 				Presion presion = monitor.MdiChildren.OfType<Presion>().Single();
@@ -98,8 +97,7 @@ namespace AL204.Tests
 				// With its pressure window closed, the monitor takes the mouse and shows it no more.
 				presion.Close();
 				foreach (string evento in new[] { "OnMouseMove", "OnMouseDoubleClick" })
-					typeof(Control).GetMethod(evento, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-						.Invoke(monitor, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 10, 10, 0) });
+					Banco.Invocar(monitor, evento, new MouseEventArgs(MouseButtons.Left, 2, 10, 10, 0));
 				Assert.False(presion.Visible);
 				monitor.Close();
 				t.Close();

@@ -32,8 +32,7 @@ namespace AL204.Tests
 				menu.Location = new Point(40, 30);
 				menu.Size = new Size(150, 500);
 				// A double-click on the menu's red gaps saves the layout.
-				typeof(childMnu).GetMethod("tlpMenu_MouseDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-					.Invoke(menu, new object[] { null, null });
+				Banco.Invocar(menu, "tlpMenu_MouseDoubleClick", null, null);
 
 				Form nuevo = Banco.Reiniciar().MdiChildren.Single(f => f is childMnu);
 				Assert.Equal(new Point(40, 30), nuevo.Location);
